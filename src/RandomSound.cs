@@ -1,0 +1,58 @@
+using UnityEngine;
+
+public class RandomSound : MonoBehaviour {
+	public AudioClip[] audioClips1;
+	public AudioClip[] audioClips2;
+	public AudioClip[] audioClips3;
+	private AudioSource audioSource;
+	public AudioSource backupAudioSource;
+	// Use this for initialization
+	void Start () {
+			audioSource = gameObject.GetComponent<AudioSource>();
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	public void PlayRandomSound (int collection) {
+		if (audioSource == null) {
+			audioSource = backupAudioSource;
+		}
+		if (collection == 1) {
+			if (audioClips1 == null) {
+				return;
+			}
+			if (audioClips1.Length == 0) {
+				return;
+			}
+			int s1 = Random.Range(0, audioClips1.Length);
+			audioSource.clip = audioClips1[s1];
+			audioSource.Play();
+		}
+		else if (collection == 2) {
+			if (audioClips2 == null) {
+				return;
+			}
+			if (audioClips2.Length == 0) {
+				return;
+			}
+			int s2 = Random.Range(0, audioClips2.Length);
+			audioSource.clip = audioClips2[s2];
+			audioSource.Play();
+		}
+		else if (collection == 3) {
+			if (audioClips3 == null) {
+				return;
+			}
+			if (audioClips3.Length == 0) {
+				return;
+			}
+			int s3 = Random.Range(0, audioClips3.Length);
+			audioSource.clip = audioClips3[s3];
+			audioSource.Play();
+		}
+	}
+}
