@@ -32,8 +32,8 @@ public class SpriteSheet : MonoBehaviour {
 		//compute the offset
 		float x = currentFrame % numColumns;
 		float y = currentFrame / numColumns;
-		float px = (float) x / numColumns;
-		float py = (float) y / numRows;
+		float px = x / numColumns;
+		float py = y / numRows;
 		renderer.material.mainTextureOffset = new Vector2(px, py);
 	}
 	public void changeCycle (int start, int end) {
