@@ -28,8 +28,7 @@ public class RandomSound : MonoBehaviour {
 			if (audioClips1.Length == 0) {
 				return;
 			}
-			int s1 = Random.Range(0, audioClips1.Length);
-			audioSource.clip = audioClips1[s1];
+			audioSource.clip = audioClips1[Random.Range(0, audioClips1.Length)];
 			audioSource.Play();
 		}
 		else if (collection == 2) {
@@ -39,8 +38,7 @@ public class RandomSound : MonoBehaviour {
 			if (audioClips2.Length == 0) {
 				return;
 			}
-			int s2 = Random.Range(0, audioClips2.Length);
-			audioSource.clip = audioClips2[s2];
+			audioSource.clip = audioClips2[Random.Range(0, audioClips2.Length)];
 			audioSource.Play();
 		}
 		else if (collection == 3) {
@@ -50,8 +48,7 @@ public class RandomSound : MonoBehaviour {
 			if (audioClips3.Length == 0) {
 				return;
 			}
-			int s3 = Random.Range(0, audioClips3.Length);
-			audioSource.clip = audioClips3[s3];
+			audioSource.clip = audioClips3[Random.Range(0, audioClips3.Length)];
 			audioSource.Play();
 		}
 	}
